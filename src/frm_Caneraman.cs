@@ -24,11 +24,11 @@ namespace Caneraman
             // transparent area of this form.
             Point loction = new Point(((frm_Vid)this.Owner).Location.X - SystemInformation.Border3DSize.Width, ((frm_Vid)this.Owner).Location.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height);
             this.Location = loction;
-            txt_Path.Text = Application.StartupPath + @"\Photo";
+            txt_Path.Text = Path.Combine(Application.StartupPath, "Photo");
             cmbSkin();
 
             OpenVideo();
-            BindLvPhoto(Application.StartupPath+@"\Photo");
+            BindLvPhoto(Path.Combine(Application.StartupPath, "Photo"));
             BindBlackImageType();
         }
 
@@ -45,10 +45,10 @@ namespace Caneraman
         private void BindBlackImageType()
         {
             this.cmb_BlackImgType.Items.Clear();
-            string[] dirs = Directory.GetDirectories(Application.StartupPath + @"\Background");
+            string[] dirs = Directory.GetDirectories(Path.Combine(Application.StartupPath, "Background"));
             foreach (string dir in dirs)
             {
-                string sName = dir.Substring(dir.LastIndexOf(@"\") + 1);
+                string sName = Path.GetFileName(dir);
                 this.cmb_BlackImgType.Items.Add(sName);
             }
             // This throws if the Background folder has no subfolders; the folder and at least one
@@ -62,7 +62,7 @@ namespace Caneraman
             {
                 if (cmb_BlackImgType.Text.Trim() != "")
                 {
-                    string path_BG = Application.StartupPath + @"\Background\" + cmb_BlackImgType.Text;
+                    string path_BG = Path.Combine(Application.StartupPath, "Background", cmb_BlackImgType.Text);
                     BindLvBlackIMG(path_BG);
                 }
             }
@@ -87,7 +87,7 @@ namespace Caneraman
             string[] photos = Directory.GetFiles(path);
             foreach (string photo in photos)
             {
-                string photoName = photo.Substring(photo.LastIndexOf(@"\") + 1);
+                string photoName = Path.GetFileName(photo);
                 // Matching is by substring and is case-sensitive: "a.jpg.txt" is listed and
                 // "A.JPG" is not. A ".jpeg" file also contains ".jpg", so it gets added twice.
                 if (photoName.IndexOf(".jpg") >= 0)
@@ -113,7 +113,7 @@ namespace Caneraman
             string[] blackimgs = Directory.GetFiles(path);
             foreach (string blackimg in blackimgs)
             {
-                string blackimgName = blackimg.Substring(blackimg.LastIndexOf(@"\") + 1);
+                string blackimgName = Path.GetFileName(blackimg);
                 if (blackimgName.IndexOf(".jpg") >= 0)
                     lv_BlackImg.Items.Add(blackimgName);
                 if (blackimgName.IndexOf(".bmp") >= 0)
@@ -139,13 +139,13 @@ namespace Caneraman
             DataRow dr = dt.NewRow();
             dr["sName"] = "默认";
             dt.Rows.Add(dr);
-            string path = Application.StartupPath + @"\Skins";
+            string path = Path.Combine(Application.StartupPath, "Skins");
             if (Directory.Exists(path))
             {
                 string[] photos = Directory.GetFiles(path);
                 foreach (string photo in photos)
                 {
-                    string photoName = photo.Substring(photo.LastIndexOf(@"\") + 1);
+                    string photoName = Path.GetFileName(photo);
                     if (photoName.IndexOf(".jpg") >= 0)
                     {
                         DataRow dr1 = dt.NewRow();
@@ -208,7 +208,7 @@ namespace Caneraman
             }
             else
             {
-                string path = this.txt_Path.Text + @"\" + lv_PhotoName.SelectedItems[0].Text;
+                string path = Path.Combine(this.txt_Path.Text, lv_PhotoName.SelectedItems[0].Text);
                 if (File.Exists(path))
                 {
                     Bitmap bimg = new Bitmap(path);
@@ -238,7 +238,7 @@ namespace Caneraman
                 else
                 {
                     string blackimge = lv_BlackImg.SelectedItems[0].Text;
-                    string path = Application.StartupPath + @"\Background\" + cmb_BlackImgType.Text.Trim() + @"\" + blackimge;
+                    string path = Path.Combine(Application.StartupPath, "Background", cmb_BlackImgType.Text.Trim(), blackimge);
                     if (System.IO.File.Exists(path))
                     {
                         Image img = new Bitmap(path);
@@ -263,7 +263,7 @@ namespace Caneraman
         {
             try
             {
-                voi.PlaySounds(Application.StartupPath + @"\Wav\camera.wav");//咔嚓声音
+                voi.PlaySounds(Path.Combine(Application.StartupPath, "Wav", "camera.wav"));//咔嚓声音
                 // The "hh" format gives a 12-hour clock, so shots taken 12 hours apart in the same
                 // day, or twice in one second, get the same name and the later one replaces the
                 // earlier.
@@ -272,7 +272,7 @@ namespace Caneraman
                 // throws and the catch below drops the shot silently.
                 if (lv_BlackImg.SelectedItems[0].Text == "去除边框")
                 {
-                    voi.GrabImage(txt_Path.Text + @"\" + photoName);
+                    voi.GrabImage(Path.Combine(txt_Path.Text, photoName));
                     lv_PhotoName.Items.Add(photoName);
                 }
                 else
@@ -280,13 +280,13 @@ namespace Caneraman
                     // With a frame selected, the raw shot goes to a temp file first, and the
                     // merged image is saved under the real name. The temp file is deleted only
                     // after the merge, so SaveImg2 must not fail between these steps.
-                    voi.GrabImage(Application.StartupPath + @"\temp\tp.jpeg");
-                    SaveImg2(txt_Path.Text + @"\" + photoName);//保存照片和边框合成照片
+                    voi.GrabImage(Path.Combine(Application.StartupPath, "temp", "tp.jpeg"));
+                    SaveImg2(Path.Combine(txt_Path.Text, photoName));//保存照片和边框合成照片
                     lv_PhotoName.Items.Add(photoName);
                     // Bitmaps opened on the temp file keep it locked until they are collected; the
                     // collection comes before the delete so the file can be removed.
                     System.GC.Collect();
-                    System.IO.File.Delete(Application.StartupPath + @"\temp\tp.jpeg");
+                    System.IO.File.Delete(Path.Combine(Application.StartupPath, "temp", "tp.jpeg"));
                 }
             }
             catch { }
@@ -296,7 +296,7 @@ namespace Caneraman
         private void SaveImg(string spath)
         {
             Bitmap bg = new Bitmap(pictureBox1.Image, pictureBox1.Width, pictureBox1.Height);
-            Bitmap bt = new Bitmap(Application.StartupPath + @"\temp\tp.jpeg");
+            Bitmap bt = new Bitmap(Path.Combine(Application.StartupPath, "temp", "tp.jpeg"));
             // Here h runs across the width and w down the height, so the names are swapped but
             // GetPixel(h, w) still reads (x, y).
             for (int h = 0; h < bg.Width; h++)
@@ -321,7 +321,7 @@ namespace Caneraman
             int w = pictureBox1.Width;
             int h = pictureBox1.Height;
             Bitmap bimg = new Bitmap(w, h);
-            Bitmap bt = new Bitmap(Application.StartupPath + @"\temp\tp.jpeg");
+            Bitmap bt = new Bitmap(Path.Combine(Application.StartupPath, "temp", "tp.jpeg"));
             Bitmap bg = new Bitmap(pictureBox1.Image, pictureBox1.Width, pictureBox1.Height);
             Graphics g = Graphics.FromImage(bimg);
             // The webcam grab is drawn first and the frame second, so the frame's transparent
@@ -390,7 +390,7 @@ namespace Caneraman
                     MessageBox.Show("请选择要删除的照片！", "系统提示");
                     return;
                 }
-                string delpath = txt_Path.Text + @"\" + lv_PhotoName.SelectedItems[0].Text;
+                string delpath = Path.Combine(txt_Path.Text, lv_PhotoName.SelectedItems[0].Text);
                 int preIndex = lv_PhotoName.SelectedItems[0].Index;
                 // After the removal, the item at the same index is selected; if the last item was
                 // removed, the one before it is selected. Index 0 is always "返回照相" and is never
@@ -427,7 +427,7 @@ namespace Caneraman
             int t = Convert.ToInt32(txt_Defer.Text);
             if (t > 0)
             {
-                voi.PlaySounds(Application.StartupPath + @"\Wav\ring.wav");
+                voi.PlaySounds(Path.Combine(Application.StartupPath, "Wav", "ring.wav"));
                 txt_Defer.Text = (t - 1).ToString();
             }
             else
@@ -449,9 +449,9 @@ namespace Caneraman
                     this.groupBox1.BackgroundImage = Caneraman.Properties.Resources.skin;
                     this.groupBox2.BackgroundImage = Caneraman.Properties.Resources.skin;
                 }
-                if (System.IO.File.Exists(Application.StartupPath + @"\Skins\" + cmb_Skin.Text))
+                if (System.IO.File.Exists(Path.Combine(Application.StartupPath, "Skins", cmb_Skin.Text)))
                 {
-                    Bitmap bm = new Bitmap(Application.StartupPath + @"\Skins\" + cmb_Skin.Text);
+                    Bitmap bm = new Bitmap(Path.Combine(Application.StartupPath, "Skins", cmb_Skin.Text));
                     this.BackgroundImage = bm;
                     this.groupBox1.BackgroundImage = bm;
                     this.groupBox2.BackgroundImage = bm;
@@ -468,7 +468,7 @@ namespace Caneraman
         {
             string path = Application.StartupPath;
             XmlFiles xf = new XmlFiles(path);
-            if (!System.IO.File.Exists(path + @"\Config.XML"))
+            if (!System.IO.File.Exists(Path.Combine(path, "Config.XML")))
             {
                 xf.CreateXML();
             }

@@ -1,0 +1,77 @@
+using System;
+using System.Media;
+
+namespace Caneraman
+{
+    //摄像头：Video for Windows 的捕获窗口
+    public class MyVideo
+    {
+        private IntPtr lwndC;       //捕获窗口句柄
+        private IntPtr mControlPtr; //父窗口句柄
+        private int mWidth;
+        private int mHeight;
+
+        public MyVideo(IntPtr handle, int width, int height)
+        {
+            mControlPtr = handle;
+            mWidth = width;
+            mHeight = height;
+        }
+
+        //打开摄像头，没有驱动连接时返回 false
+        public bool StartWebCam()
+        {
+            lwndC = VfwApi.capCreateCaptureWindowA("", VfwApi.WS_CHILD | VfwApi.WS_VISIBLE, 0, 0, mWidth, mHeight, mControlPtr, 0);
+            if (VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_DRIVER_CONNECT, 0, 0) == 0)
+                return false;
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_SET_PREVIEWRATE, 66, 0);
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_SET_PREVIEW, 1, 0);
+            return true;
+        }
+
+        //关闭摄像头
+        public void CloseWebCam()
+        {
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_DRIVER_DISCONNECT, 0, 0);
+        }
+
+        //视频源对话框（色度亮度）
+        public void OpenProperty()
+        {
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_DLG_VIDEOSOURCE, 0, 0);
+        }
+
+        //视频格式对话框（图像大小）
+        public void OpenImgSize()
+        {
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_DLG_VIDEOFORMAT, 0, 0);
+        }
+
+        //抓图，存为 DIB
+        public void GrabImage(string path)
+        {
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_GRAB_FRAME, 0, 0);
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_SAVEDIB, 0, path);
+        }
+
+        //录像
+        public void Kinescope(string path)
+        {
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_FILE_SET_CAPTURE_FILEA, 0, path);
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_SEQUENCE, 0, 0);
+        }
+
+        //停止录像
+        public void StopKinescope()
+        {
+            VfwApi.SendMessage(lwndC, VfwApi.WM_CAP_STOP, 0, 0);
+        }
+
+        //播放声音，不等它放完
+        public void PlaySounds(string path)
+        {
+            SoundPlayer sp = new SoundPlayer(path);
+            sp.Play();
+        }
+    }
+}
