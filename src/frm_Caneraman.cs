@@ -26,6 +26,7 @@ namespace Caneraman
             this.Location = loction;
             txt_Path.Text = Path.Combine(Application.StartupPath, "Photo");
             cmbSkin();
+            BindConfig();
 
             OpenVideo();
             BindLvPhoto(Path.Combine(Application.StartupPath, "Photo"));
@@ -154,9 +155,13 @@ namespace Caneraman
                     }
                 }
             }
+            // Binding fires SelectedIndexChanged, which would write over the saved skin before
+            // BindConfig reads it, so the handler is detached meanwhile.
+            cmb_Skin.SelectedIndexChanged -= cmb_Skin_SelectedIndexChanged;
             cmb_Skin.DataSource = dt;
             cmb_Skin.ValueMember = "sName";
             cmb_Skin.DisplayMember = "sName";
+            cmb_Skin.SelectedIndexChanged += cmb_Skin_SelectedIndexChanged;
         }
 
 
@@ -457,8 +462,7 @@ namespace Caneraman
                     this.groupBox2.BackgroundImage = bm;
                 }
                 XmlFiles xf = new XmlFiles(Application.StartupPath);
-                // The chosen skin is written to the configuration each time the selection changes,
-                // including when the list is first bound.
+                // The chosen skin is written to the configuration each time the selection changes.
                 xf.SaveSkinNode(cmb_Skin.SelectedValue.ToString());
             }
             catch { }
