@@ -269,10 +269,9 @@ namespace Caneraman
             try
             {
                 voi.PlaySounds(Path.Combine(Application.StartupPath, "Wav", "camera.wav"));//咔嚓声音
-                // The "hh" format gives a 12-hour clock, so shots taken 12 hours apart in the same
-                // day, or twice in one second, get the same name and the later one replaces the
+                // Two shots taken in one second get the same name and the later one replaces the
                 // earlier.
-                string photoName = DateTime.Now.ToString("yyyyMMddhhmmss") + ".jpeg";
+                string photoName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".jpeg";
                 // This needs an item selected in lv_BlackImg; if none is selected, the index
                 // throws and the catch below drops the shot silently.
                 if (lv_BlackImg.SelectedItems[0].Text == "去除边框")
