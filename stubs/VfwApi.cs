@@ -12,28 +12,12 @@ namespace Caneraman
 {
     public class VfwApi
     {
-        public const int WM_USER = 0x400;
-        public const int WS_CHILD = 0x40000000;
-        public const int WS_VISIBLE = 0x10000000;
-        public const int WM_CAP_START = WM_USER;
-        public const int WM_CAP_DRIVER_CONNECT = WM_CAP_START + 10;
-        public const int WM_CAP_DRIVER_DISCONNECT = WM_CAP_START + 11;
-        public const int WM_CAP_FILE_SET_CAPTURE_FILEA = WM_CAP_START + 20;
-        public const int WM_CAP_SAVEDIB = WM_CAP_START + 25;
-        public const int WM_CAP_DLG_VIDEOFORMAT = WM_CAP_START + 41;
-        public const int WM_CAP_DLG_VIDEOSOURCE = WM_CAP_START + 42;
-        public const int WM_CAP_SET_PREVIEW = WM_CAP_START + 50;
-        public const int WM_CAP_SET_PREVIEWRATE = WM_CAP_START + 52;
-        public const int WM_CAP_GRAB_FRAME = WM_CAP_START + 60;
-        public const int WM_CAP_SEQUENCE = WM_CAP_START + 62;
-        public const int WM_CAP_STOP = WM_CAP_START + 68;
-
         public static IntPtr capCreateCaptureWindowA(string lpszWindowName, int dwStyle, int x, int y, int nWidth, int nHeight, IntPtr hWndParent, int nID)
         {
             CaptureWindow w = new CaptureWindow();
             w.Bounds = new Rectangle(x, y, nWidth, nHeight);
             w.FrameSize = w.Size;
-            w.Visible = (dwStyle & WS_VISIBLE) != 0;
+            w.Visible = (dwStyle & MyVideo.WS_VISIBLE) != 0;
             Control.FromHandle(hWndParent).Controls.Add(w);
             return w.Handle;
         }
@@ -61,7 +45,7 @@ namespace Caneraman
 
         public bool Message(int msg, int wParam, string lParam)
         {
-            if (msg == VfwApi.WM_CAP_DRIVER_CONNECT)
+            if (msg == MyVideo.WM_CAP_DRIVER_CONNECT)
             {
                 string file = Environment.GetEnvironmentVariable("CANERAMAN_CAMERA");
                 if (string.IsNullOrEmpty(file) || !File.Exists(file))
@@ -73,25 +57,25 @@ namespace Caneraman
                 return false;
             switch (msg)
             {
-                case VfwApi.WM_CAP_DRIVER_DISCONNECT:
+                case MyVideo.WM_CAP_DRIVER_DISCONNECT:
                     camera = null;
                     Image = null;
                     return true;
-                case VfwApi.WM_CAP_SET_PREVIEW:
+                case MyVideo.WM_CAP_SET_PREVIEW:
                     Image = wParam != 0 ? Frame() : null;
                     return true;
-                case VfwApi.WM_CAP_SET_PREVIEWRATE:
+                case MyVideo.WM_CAP_SET_PREVIEWRATE:
                     //静止的图片无需按帧率刷新，预览在设置改变时刷新
                     return true;
-                case VfwApi.WM_CAP_GRAB_FRAME:
+                case MyVideo.WM_CAP_GRAB_FRAME:
                     grabbed = Frame();
                     return true;
-                case VfwApi.WM_CAP_SAVEDIB:
+                case MyVideo.WM_CAP_SAVEDIB:
                     if (grabbed == null)
                         return false;
                     grabbed.Save(lParam, ImageFormat.Bmp);
                     return true;
-                case VfwApi.WM_CAP_DLG_VIDEOSOURCE:
+                case MyVideo.WM_CAP_DLG_VIDEOSOURCE:
                     TrackBar tb = new TrackBar();
                     tb.Minimum = -100;
                     tb.Maximum = 100;
@@ -100,7 +84,7 @@ namespace Caneraman
                     if (Dialog("视频源 - 亮度", tb))
                         brightness = tb.Value;
                     break;
-                case VfwApi.WM_CAP_DLG_VIDEOFORMAT:
+                case MyVideo.WM_CAP_DLG_VIDEOFORMAT:
                     ComboBox cb = new ComboBox();
                     cb.DropDownStyle = ComboBoxStyle.DropDownList;
                     cb.Items.AddRange(new object[] { "320x240", "640x480" });
@@ -111,13 +95,13 @@ namespace Caneraman
                         FrameSize = new Size(int.Parse(wh[0]), int.Parse(wh[1]));
                     }
                     break;
-                case VfwApi.WM_CAP_FILE_SET_CAPTURE_FILEA:
+                case MyVideo.WM_CAP_FILE_SET_CAPTURE_FILEA:
                     captureFile = lParam;
                     return true;
-                case VfwApi.WM_CAP_SEQUENCE:
+                case MyVideo.WM_CAP_SEQUENCE:
                     Frame().Save(captureFile, ImageFormat.Bmp);
                     return true;
-                case VfwApi.WM_CAP_STOP:
+                case MyVideo.WM_CAP_STOP:
                     return true;
                 default:
                     return false;
