@@ -168,9 +168,9 @@ namespace Caneraman
         //照相
         private void btn_SavePicture_Click(object sender, EventArgs e)
         {
-            // An empty or non-positive delay takes the shot at once. A value that is not a number
-            // throws here, since there is no try block.
-            if (txt_Defer.Text.Trim() == "" || Convert.ToInt32(txt_Defer.Text) <= 0)
+            // An empty, non-positive or non-numeric delay takes the shot at once.
+            int defer;
+            if (txt_Defer.Text.Trim() == "" || !int.TryParse(txt_Defer.Text, out defer) || defer <= 0)
             {
                 Photo();
             }
@@ -427,8 +427,9 @@ namespace Caneraman
         {
             // The timer fires once a second (Interval 1000). Each tick plays a ring and lowers the
             // box by one, so a delay of 3 gives three rings, and the shot is taken on the fourth
-            // tick.
-            int t = Convert.ToInt32(txt_Defer.Text);
+            // tick, or on the next one if the box no longer holds a number.
+            int t;
+            int.TryParse(txt_Defer.Text, out t);
             if (t > 0)
             {
                 voi.PlaySounds(Path.Combine(Application.StartupPath, "Wav", "ring.wav"));

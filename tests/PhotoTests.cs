@@ -54,6 +54,10 @@ namespace Caneraman.Tests
             if (InTestHost()) return;
             Start();
             TextBox delay = Get<TextBox>("txt_Defer");
+            // A delay that is not a number takes the photo at once.
+            delay.Text = "二";
+            Click("btn_SavePicture");
+            File.Delete(Shot());
             delay.Text = "2";
             List<string> seen = new List<string>();
             delay.TextChanged += delegate { seen.Add(delay.Text); };
