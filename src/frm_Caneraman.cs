@@ -269,11 +269,9 @@ namespace Caneraman
             try
             {
                 voi.PlaySounds(Path.Combine(Application.StartupPath, "Wav", "camera.wav"));//咔嚓声音
-                // Two shots taken in one second get the same name and the later one replaces the
-                // earlier.
-                string photoName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".jpeg";
+                string photoName = DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpeg";
                 // This needs an item selected in lv_BlackImg; if none is selected, the index
-                // throws and the catch below drops the shot silently.
+                // throws and the catch below says so.
                 if (lv_BlackImg.SelectedItems[0].Text == "去除边框")
                 {
                     voi.GrabImage(Path.Combine(txt_Path.Text, photoName));
@@ -283,17 +281,20 @@ namespace Caneraman
                 {
                     // With a frame selected, the raw shot goes to a temp file first, and the
                     // merged image is saved under the real name. The temp file is deleted only
-                    // after the merge, so SaveImg2 must not fail between these steps.
+                    // after the merge, so SaveImg2 must not fail between these steps. The frame is
+                    // shown again first, since a photo chosen from the list may be in its place.
+                    lv_BlackImg_SelectedIndexChanged(null, EventArgs.Empty);
                     voi.GrabImage(Path.Combine(Application.StartupPath, "temp", "tp.jpeg"));
                     SaveImg2(Path.Combine(txt_Path.Text, photoName));//保存照片和边框合成照片
                     lv_PhotoName.Items.Add(photoName);
-                    // Bitmaps opened on the temp file keep it locked until they are collected; the
-                    // collection comes before the delete so the file can be removed.
                     System.GC.Collect();
                     System.IO.File.Delete(Path.Combine(Application.StartupPath, "temp", "tp.jpeg"));
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统提示");
+            }
         }
 
         //保存照相和背景合图片(占用资源少 但保存质
@@ -330,12 +331,17 @@ namespace Caneraman
             Graphics g = Graphics.FromImage(bimg);
             // The webcam grab is drawn first and the frame second, so the frame's transparent
             // pixels let the photo show through; swapping the two calls would cover the photo.
-            // Source and target rectangles are the same size, so no scaling happens here.
-            g.DrawImage(bt, new Rectangle(0, 0, w, h), new Rectangle(0, 0, w, h), GraphicsUnit.Pixel);
+            // The whole grab is scaled to the frame's size.
+            g.DrawImage(bt, new Rectangle(0, 0, w, h), new Rectangle(0, 0, bt.Width, bt.Height), GraphicsUnit.Pixel);
             g.DrawImage(bg, new Rectangle(0, 0, w, h), new Rectangle(0, 0, w, h), GraphicsUnit.Pixel);
             IntPtr p = g.GetHdc();
             g.ReleaseHdc(p);
             bimg.Save(spath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            // Disposing bt unlocks the temp file for its delete and the next grab.
+            g.Dispose();
+            bt.Dispose();
+            bg.Dispose();
+            bimg.Dispose();
         }
 
         //移动主窗体时，其他窗体跟随

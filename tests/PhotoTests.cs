@@ -14,7 +14,7 @@ namespace Caneraman.Tests
         {
             string shot = Assert.Single(Directory.GetFiles(Photos, "*.jpeg"));
             string name = Path.GetFileNameWithoutExtension(shot);
-            DateTime taken = DateTime.ParseExact(name, "yyyyMMddHHmmss", null);
+            DateTime taken = DateTime.ParseExact(name, "yyyyMMddHHmmssfff", null);
             Assert.InRange((DateTime.Now - taken).TotalMinutes, 0, 1);
             Assert.Equal(Path.GetFileName(shot), Texts("lv_PhotoName").Last());
             return shot;
@@ -34,15 +34,32 @@ namespace Caneraman.Tests
         }
 
         [Fact]
-        public void PhotoWithFrameSavesTheCameraWhereTheFrameIsWhite()
+        public void PhotoWithFrameSavesTheWholeCameraPictureWhereTheFrameIsWhite()
         {
             if (InTestHost()) return;
+            using (Bitmap camera = Plain(Camera, 320, 240))
+            using (Graphics g = Graphics.FromImage(camera))
+            {
+                g.FillRectangle(Brushes.Blue, 160, 0, 160, 240);
+                camera.Save(Path.Combine(Dir, "camera.bmp"));
+            }
+            using (Bitmap photo = Plain(Color.Green, 50, 40))
+                photo.Save(Path.Combine(Photos, "p.bmp"));
             Start();
+            WhenShown(f =>
+            {
+                f.Controls.OfType<ComboBox>().Single().SelectedItem = "640x480";
+                ((Button)f.AcceptButton).PerformClick();
+            });
+            Click("btn_OpenImgSize");
             Choose("lv_BlackImg", "边框1.gif");
+            // A photo being viewed is not the frame.
+            Choose("lv_PhotoName", "p.bmp");
             Click("btn_SavePicture");
             using (Bitmap b = new Bitmap(Shot()))
             {
-                AssertColor(Camera, b.GetPixel(160, 120));
+                AssertColor(Camera, b.GetPixel(b.Width / 4, b.Height / 2));
+                AssertColor(Color.Blue, b.GetPixel(b.Width * 3 / 4, b.Height / 2));
                 AssertColor(Color.FromArgb(192, 192, 192), b.GetPixel(5, 5));
             }
             Assert.False(File.Exists(Path.Combine(Dir, "temp", "tp.jpeg")));
