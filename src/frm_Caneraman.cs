@@ -216,15 +216,18 @@ namespace Caneraman
                 string path = Path.Combine(this.txt_Path.Text, lv_PhotoName.SelectedItems[0].Text);
                 if (File.Exists(path))
                 {
-                    Bitmap bimg = new Bitmap(path);
-                    pictureBox1.Image = bimg;
+                    // A copy is shown, so the file is not kept locked and can be deleted.
+                    Image old = pictureBox1.Image;
+                    using (Bitmap bimg = new Bitmap(path))
+                        pictureBox1.Image = new Bitmap(bimg);
+                    if (old != null)
+                        old.Dispose();
                 }
             }
         }
         //摄像边框
         private void lv_BlackImg_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Collecting here frees the earlier frame bitmaps, which hold their files open.
             System.GC.Collect();
             if(cmb_BlackImgType.Text.Trim()=="")
             {
@@ -250,6 +253,7 @@ namespace Caneraman
                         // The frame is scaled to the picture box size (320x240 in the designer),
                         // so SaveImg2 can later read it back at the same size pixel for pixel.
                         Bitmap bimg = new Bitmap(img, pictureBox1.Width, pictureBox1.Height);
+                        img.Dispose();
                         // White becomes transparent so the webcam picture in the owner window
                         // shows through the frame; the form's TransparencyKey is also white, so
                         // white areas of the frame let the owner's live video show through.
@@ -416,8 +420,6 @@ namespace Caneraman
                 }
                 if (File.Exists(delpath))
                 {
-                    // A photo shown in pictureBox1 through new Bitmap(path) keeps its file locked;
-                    // collecting first gives the delete a chance to succeed.
                     System.GC.Collect();
                     File.Delete(delpath);
                 }
