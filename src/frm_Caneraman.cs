@@ -368,6 +368,7 @@ namespace Caneraman
         //打开视频
         private void btn_OpenVideo_Click(object sender, EventArgs e)
         {
+            voi.CloseWebCam();
             voi = new MyVideo(((frm_Vid)this.Owner).pictureBox1.Handle, ((frm_Vid)this.Owner).pictureBox1.Width, ((frm_Vid)this.Owner).pictureBox1.Height);
             voi.StartWebCam();
         }
@@ -379,7 +380,7 @@ namespace Caneraman
         //录像
         private void btn_Kinescope_Click(object sender, EventArgs e)
         {
-            voi.Kinescope(@"D:\c#运行\C#摄像头\图片\" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".rv");
+            voi.Kinescope(Path.Combine(txt_Path.Text, DateTime.Now.ToString("yyyyMMddHHmmss") + ".rv"));
         }
         //结束录像
         private void btn_StopKinescope_Click(object sender, EventArgs e)
