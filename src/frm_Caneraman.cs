@@ -22,8 +22,8 @@ namespace Caneraman
             // The owner window holds the live video; this form is placed up and left of it by one
             // 3D border and the caption height, so the owner's picture box lines up under the
             // transparent area of this form.
-            Point loction = new Point(((frm_Vid)this.Owner).Location.X - SystemInformation.Border3DSize.Width, ((frm_Vid)this.Owner).Location.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height);
-            this.Location = loction;
+            Point location = new Point(((frm_Vid)this.Owner).Location.X - SystemInformation.Border3DSize.Width, ((frm_Vid)this.Owner).Location.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height);
+            this.Location = location;
             txt_Path.Text = Path.Combine(Application.StartupPath, "Photo");
             cmbSkin();
             BindConfig();
