@@ -10,7 +10,7 @@ namespace Caneraman
     public partial class frm_Caneraman : Form
     {
         MyVideo voi;
-        public string _sValue = "小巧大头贴(V 1.0.0.6)免费版";
+        public string _sTitle = "小巧大头贴(V 1.0.0.6)免费版";
         public frm_Caneraman()
         {
             InitializeComponent();
@@ -18,7 +18,7 @@ namespace Caneraman
 
         private void frm_Caneraman_Load(object sender, EventArgs e)
         {
-            this.Text = _sValue;
+            this.Text = _sTitle;
             // The owner window holds the live video; this form is placed up and left of it by one
             // 3D border and the caption height, so the owner's picture box lines up under the
             // transparent area of this form.
