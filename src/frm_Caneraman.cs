@@ -25,7 +25,7 @@ namespace Caneraman
             Point location = new Point(((frm_Vid)this.Owner).Location.X - SystemInformation.Border3DSize.Width, ((frm_Vid)this.Owner).Location.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height);
             this.Location = location;
             txt_Path.Text = Path.Combine(Application.StartupPath, "Photo");
-            cmbSkin();
+            BindSkin();
             BindConfig();
 
             OpenVideo();
@@ -132,7 +132,7 @@ namespace Caneraman
         }
 
         //绑定了皮肤
-        private void cmbSkin()
+        private void BindSkin()
         {
             cmb_Skin.Items.Clear();
             DataTable dt = new DataTable();
@@ -486,7 +486,7 @@ namespace Caneraman
                 xf.CreateXML();
             }
             txt_Path.Text = xf.GetPhoPath();
-            // SelectedValue matches sName values from cmbSkin, so cmbSkin must run before this.
+            // SelectedValue matches sName values from BindSkin, so BindSkin must run before this.
             cmb_Skin.SelectedValue = xf.GetSkinPath();
         }
 
