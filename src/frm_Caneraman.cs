@@ -245,8 +245,8 @@ namespace Caneraman
                 }
                 else
                 {
-                    string blackimge = lv_BlackImg.SelectedItems[0].Text;
-                    string path = Path.Combine(Application.StartupPath, "Background", cmb_BlackImgType.Text.Trim(), blackimge);
+                    string blackimg = lv_BlackImg.SelectedItems[0].Text;
+                    string path = Path.Combine(Application.StartupPath, "Background", cmb_BlackImgType.Text.Trim(), blackimg);
                     if (System.IO.File.Exists(path))
                     {
                         Image img = new Bitmap(path);
