@@ -306,18 +306,16 @@ namespace Caneraman
         {
             Bitmap bg = new Bitmap(pictureBox1.Image, pictureBox1.Width, pictureBox1.Height);
             Bitmap bt = new Bitmap(Path.Combine(Application.StartupPath, "temp", "tp.jpeg"));
-            // Here h runs across the width and w down the height, so the names are swapped but
-            // GetPixel(h, w) still reads (x, y).
-            for (int h = 0; h < bg.Width; h++)
+            for (int x = 0; x < bg.Width; x++)
             {
-                for (int w = 0; w < bg.Height; w++)
+                for (int y = 0; y < bg.Height; y++)
                 {
-                    Color c = bg.GetPixel(h, w);
+                    Color c = bg.GetPixel(x, y);
                     // Color.Name is "0" only for a pixel whose ARGB value is all zero, which is
                     // fully transparent black; only those pixels take the camera pixel.
                     if (c.Name == "0")
                     {
-                        bg.SetPixel(h, w, bt.GetPixel(h, w));
+                        bg.SetPixel(x, y, bt.GetPixel(x, y));
                     }
                 }
             }
