@@ -90,7 +90,7 @@ namespace Caneraman
             {
                 string photoName = Path.GetFileName(photo);
                 // Matching is by substring and is case-sensitive: "a.jpg.txt" is listed and
-                // "A.JPG" is not. A ".jpeg" file also contains ".jpg", so it gets added twice.
+                // "A.JPG" is not.
                 if (photoName.IndexOf(".jpg") >= 0)
                     lv_PhotoName.Items.Add(photoName);
                 if (photoName.IndexOf(".bmp") >= 0)
