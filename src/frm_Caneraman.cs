@@ -170,7 +170,7 @@ namespace Caneraman
         {
             // An empty, non-positive or non-numeric delay takes the shot at once.
             int defer;
-            if (txt_Defer.Text.Trim() == "" || !int.TryParse(txt_Defer.Text, out defer) || defer <= 0)
+            if (!int.TryParse(txt_Defer.Text, out defer) || defer <= 0)
             {
                 Photo();
             }
